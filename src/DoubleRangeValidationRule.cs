@@ -26,8 +26,8 @@ namespace Validation
             if (m_DoubleRangeModel == null)
                 return new ValidationResult(false, "No DoubleRangeModel is set!");
 
-            //use english just for the logic
-            Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
+            //use english just for the logic, leaving the thread's culture as it is
+            CultureInfo english = CultureInfo.CreateSpecificCulture("en-US");
             // The raw text arrives here because the rule runs before conversion to double.
             string valueString = value as string;
 
@@ -35,15 +35,15 @@ namespace Validation
                 return new ValidationResult(false, "String conversion error.");
 
             double valueToCheck;
-            // Parsing uses the culture set above, so "210.5" reads as 210.5. Both bounds are
+            // Parsing uses the culture above, so "210.5" reads as 210.5. Both bounds are
             // inclusive: with Min 100 and Max 300, 300 is accepted and 300.01 is rejected.
-            if (!double.TryParse(valueString, out valueToCheck)
+            if (!double.TryParse(valueString, NumberStyles.Float | NumberStyles.AllowThousands, english, out valueToCheck)
                 || valueToCheck < m_DoubleRangeModel.Min
                 || valueToCheck > m_DoubleRangeModel.Max)
 
             {
                 return new ValidationResult(false,
-                    string.Format("Please enter a number between {0} and {1}.",
+                    string.Format(english, "Please enter a number between {0} and {1}.",
                     m_DoubleRangeModel.Min, m_DoubleRangeModel.Max));
             }
             else
