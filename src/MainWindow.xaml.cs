@@ -45,7 +45,7 @@ namespace Validation
             m_AxisDisplayMinRangeValidationRule.setCheckDisplayRange(AxisDisplayRangeValidationRule.CheckDisplayRange.DisplayRangeMin);
         }
 
-        private void ValueTextBox_KeyDown_1(object sender, KeyEventArgs e)
+        private void ValueTextBox_KeyDown(object sender, KeyEventArgs e)
         {
             // The binding is Explicit, so the source changes only here, on Tab or Enter.
             if(e.Key == Key.Tab || e.Key == Key.Return)
