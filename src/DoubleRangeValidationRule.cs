@@ -15,9 +15,9 @@ namespace Validation
         {
         }
 
-        public void setDoubleRangeModel(DoubleRangeModel vm)
+        public void setDoubleRangeModel(DoubleRangeModel doubleRangeModel)
         {
-            m_DoubleRangeModel = vm;
+            m_DoubleRangeModel = doubleRangeModel;
         }
 
         public override ValidationResult Validate(Object value, CultureInfo cultureInfo)
