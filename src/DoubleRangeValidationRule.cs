@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Globalization;
-using System.Threading;
 
 namespace Validation
 {
